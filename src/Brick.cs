@@ -53,6 +53,8 @@ public class Brick : MonoBehaviour
                 // Tints the particles with the brick's color so the hit effect matches it.
                 ballHittingBrickAnimation.GetComponent<ParticleSystemRenderer>().material.color = gameObject.GetComponent<SpriteRenderer>().color;
                 Destroy(ballHittingBrickAnimation, 1f);
+                // Reading material made the renderer a copy of its own, so it goes with the animation.
+                Destroy(ballHittingBrickAnimation.GetComponent<ParticleSystemRenderer>().material, 1f);
 
                 audioSources[collisionAmount - 1].Play();
             }

@@ -137,6 +137,7 @@ public class GameTests
         Assert.NotNull(GameObject.Find("Brick3"));
         Play("frames 2");
         Assert.Null(GameObject.Find("Brick3"));
+        Assert.Empty(Material.copies);
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 // Stand-in for the Unity engine: the components the scripts use. Nothing is drawn, moved by physics or heard.
+using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -20,7 +21,21 @@ namespace UnityEngine
 
     public class Renderer : Behaviour
     {
-        public Material material = new Material();
+        Material copy;
+
+        // As in the engine, the first read gives the renderer a copy of its own, which stays until destroyed.
+        public Material material
+        {
+            get
+            {
+                if (copy == null)
+                {
+                    copy = new Material();
+                    Material.copies.Add(copy);
+                }
+                return copy;
+            }
+        }
 
         // The sprite's size at 100 pixels a unit, times the object's scale.
         public Bounds bounds
@@ -44,8 +59,12 @@ namespace UnityEngine
     {
     }
 
-    public class Material
+    public class Material : Object
     {
+        /// <summary>
+        /// The renderers' copies not yet destroyed.
+        /// </summary>
+        public static List<Material> copies = new List<Material>();
         public Color color;
     }
 

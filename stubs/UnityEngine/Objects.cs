@@ -9,6 +9,7 @@ namespace UnityEngine
     public class Object
     {
         public string name;
+        internal float lifetime = float.PositiveInfinity;
 
         public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
         {
@@ -19,7 +20,7 @@ namespace UnityEngine
             return copy;
         }
 
-        public static void Destroy(GameObject obj, float t)
+        public static void Destroy(Object obj, float t)
         {
             obj.lifetime = t;
         }
@@ -38,7 +39,6 @@ namespace UnityEngine
         public static List<GameObject> all = new List<GameObject>();
         public string tag;
         internal List<Component> components = new List<Component>();
-        internal float lifetime = float.PositiveInfinity;
         internal bool kept;
 
         public GameObject(string name)
@@ -138,6 +138,11 @@ namespace UnityEngine
                 g.lifetime -= Time.deltaTime;
             }
             GameObject.all.RemoveAll(g => g.lifetime <= 0);
+            foreach (var m in Material.copies)
+            {
+                m.lifetime -= Time.deltaTime;
+            }
+            Material.copies.RemoveAll(m => m.lifetime <= 0);
             Input.mouseButtonDown = false;
             Time.frameCount++;
             SceneManager.FinishLoad();
