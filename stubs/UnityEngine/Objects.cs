@@ -133,15 +133,11 @@ namespace UnityEngine
             {
                 script.Call("Update");
             }
-            foreach (var g in GameObject.all)
+            foreach (var o in GameObject.all.Concat<Object>(Material.copies))
             {
-                g.lifetime -= Time.deltaTime;
+                o.lifetime -= Time.deltaTime;
             }
             GameObject.all.RemoveAll(g => g.lifetime <= 0);
-            foreach (var m in Material.copies)
-            {
-                m.lifetime -= Time.deltaTime;
-            }
             Material.copies.RemoveAll(m => m.lifetime <= 0);
             Input.mouseButtonDown = false;
             Time.frameCount++;
