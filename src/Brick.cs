@@ -62,7 +62,7 @@ public class Brick : MonoBehaviour
             if (brickHealth == 0)
             {
                 audioSources[collisionAmount - 1].Play();
-                GameObject burstAnimationVar = Instantiate(burstAnimation, gameObject.transform.position, Quaternion.identity) as GameObject;
+                GameObject burstAnimationVar = Instantiate(burstAnimation, gameObject.transform.position, Quaternion.identity);
                 Destroy(burstAnimationVar, 0.667f);
 
                 // Making our cubes invisible after one hit.
