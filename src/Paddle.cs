@@ -16,10 +16,10 @@ public class Paddle : MonoBehaviour
     void Update()
     {
         // Left-Right movement for paddle.
-        Vector3 paddle = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 1));
+        Vector3 mouseWorldPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 1));
         // The clamp converts pixels to world units at 100 per unit. It keeps the paddle inside
         // half the screen width, less a margin that grows with the paddle's own width.
-        transform.position = new Vector3(Mathf.Clamp(paddle.x, -(Screen.width - GetComponent<Renderer>().bounds.size.x * 90) / 200, (Screen.width - GetComponent<Renderer>().bounds.size.x * 90) / 200), transform.position.y, transform.position.z);
+        transform.position = new Vector3(Mathf.Clamp(mouseWorldPosition.x, -(Screen.width - GetComponent<Renderer>().bounds.size.x * 90) / 200, (Screen.width - GetComponent<Renderer>().bounds.size.x * 90) / 200), transform.position.y, transform.position.z);
     }
 
     // Playing paddle audio after ball collision with paddle. 
